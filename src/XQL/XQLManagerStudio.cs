@@ -1,0 +1,817 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+using System.Xml;
+
+namespace XQL
+{
+    public partial class XQLManagerStudio : Form
+    {
+        /// <summary>
+        /// Both fields stay empty until setPath runs. With an empty ServerPath, Directory.Exists
+        /// fails and insertQuery does nothing.
+        /// </summary>
+        public string ServerName = "";
+        public string ServerPath = ""; 
+
+        public XQLManagerStudio()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Only the first non-empty token, lowercased, picks the handler, and the loop always
+        /// breaks after it. The match uses Contains, so a token such as "selected" also runs
+        /// selectQuery.
+        /// </summary>
+        private void execQuery_Click(object sender, EventArgs e)
+        {
+            if (queryTxtBox.Text == "") { }
+            else
+            {
+                string query = queryTxtBox.Text;
+                // The handlers split the raw text again and read fixed positions. Tokens must
+                // therefore be separated by exactly one space, and the keyword must be at index 0.
+                string[] queryParts = query.Split(' ');
+                
+                foreach(string part in queryParts)
+                {
+                    if(part=="" || part == " ")
+                { part.Trim(); }
+                else 
+                {string q = part.ToLower(); 
+                if (q.Contains("select") || q.Contains("insert") || q.Contains("delete"))
+                {
+                    if (q.Contains("select"))
+                        selectQuery();
+
+                    if (q.Contains("insert"))
+                        insertQuery();
+
+                    if (q.Contains("delete"))
+                        deleteQuery();
+                    break;
+
+                    
+                }
+
+
+
+                else
+                {
+                    MessageBox.Show("Invalid Query");
+                    break;
+                }}
+                }
+
+            }
+        }
+
+        private void queryTxtBox_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Expected form: "insert values into Table [v1,v2,...]", split on single spaces. The value
+        /// list must contain no spaces.
+        /// </summary>
+        public void insertQuery()
+        {
+
+            string insertQueryString = queryTxtBox.Text;
+            string[] insertQueryParts;
+            insertQueryParts = insertQueryString.Split(' ');
+
+            string tableName = "";
+            string[] tableColumns = null;
+            bool valid = false;
+
+            for (int i = 0; i < insertQueryParts.Length; i++)
+            {
+
+                // Index 0 is the keyword already matched by execQuery_Click. Any break here leaves
+                // valid false, which leads to "Invalid Query".
+                if (i == 1)
+                {
+                    string ins = insertQueryParts[i].ToLower();
+                    if (ins == "values")
+                    { continue; }
+                    else
+                    { break; }
+                }
+
+                if (i == 2)
+                {
+                    string into = insertQueryParts[i].ToLower();
+                    if (into == "into")
+                    { continue; }
+                    else
+                    { break; }
+                }
+
+                if (i == 3)
+                {
+                    tableName = insertQueryParts[i];
+                    if (tableName != "")
+                    { continue; }
+                    else
+                    { break; }
+                }
+
+                if (i == 4)
+                {
+                    string valueslist = insertQueryParts[i];
+                    if (valueslist.Contains('[') && valueslist.Contains(']'))
+                    {
+
+                        char[] nonChars = valueslist.ToCharArray();
+                        // vCount is the index of the character just before the last one. For
+                        // "[1,2]" (length 5) it is 3, which points at '2'. This lets the check
+                        // catch a trailing comma before ']'.
+                        int vCount = nonChars.Length - 2;
+
+                        if (nonChars[0].ToString() == "[")
+                        {
+
+                            if ((nonChars[1].ToString() == ",") || (nonChars[vCount].ToString() == ","))
+                            { break; }
+                            else
+                            {
+                                // The brackets become empty entries at both ends. For example,
+                                // "[1,Bob,5]" gives {"", "1", "Bob", "5", ""}: the values sit at
+                                // indices 1 to Length-2, and there are Length-2 of them.
+                                tableColumns = valueslist.Split(',', '[', ']');
+
+                                // valid ends true only if every value is non-empty. "[]" yields
+                                // {"", "", ""}, so the loop sees one empty value and valid stays
+                                // false.
+                                for (int j = 1; j < tableColumns.Length - 1; j++)
+                                {
+
+                                    if (tableColumns[j] == "" || tableColumns[j].Contains(' '))
+                                    {
+                                        valid = false;
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        valid = true;
+                                    }
+
+                                }
+
+                            }
+                        }
+
+                        else
+                        { break; }
+
+                    }
+                    else
+                    {
+                        MessageBox.Show("Invalid Query");
+                        return;
+                    }
+                }
+            }
+
+            // With fewer than five tokens, the loop never reaches index 4, so valid is still false
+            // here.
+            if (!valid)
+                MessageBox.Show("Invalid Query");
+
+            if (valid)
+            {
+                if (Directory.Exists(ServerPath))
+                {
+                    if (File.Exists(ServerPath + "\\" + tableName + ".xml"))
+                    {
+                        XmlDocument doc = new XmlDocument();
+                        XmlElement table = doc.CreateElement(tableName);
+
+                        bool allowedToInsert = false;
+
+                        doc.Load(ServerPath + "\\" + tableName + ".xml");
+                        // The XPath is relative to the document, so the root element must be named
+                        // "Root" + table name. Each matched child element is a record whose
+                        // children are the columns.
+                        string readLocation = "Root" + tableName + "/" + tableName;
+
+                        XmlNodeList tableChildList = doc.SelectNodes(readLocation);
+
+                        // dbCount adds up child nodes across every matched element. Two elements
+                        // with three children each give 6, so a three-value insert would then be
+                        // rejected.
+                        int dbCount = 0;
+                        foreach (XmlNode tablenode in tableChildList)
+                        {
+                            foreach (XmlNode node in tablenode)
+                            {
+                                dbCount++;
+                            }
+                        }
+
+                        if (dbCount == tableColumns.Length - 2)
+                        {
+
+                            foreach (XmlNode parentnode in tableChildList)
+                            {
+
+                                // Starts at 1 to skip the leading empty entry from '['. The bound
+                                // Length-1 excludes the trailing empty entry from ']'.
+                                int count = 1;
+
+                                foreach (XmlNode node in parentnode)
+                                {
+                                    // Values go into empty column nodes in document order. The
+                                    // first non-empty node ends filling for that element.
+                                    if (node.InnerText == "")
+                                    {
+                                        if (count < tableColumns.Length - 1)
+                                        {
+
+                                            XmlText text = doc.CreateTextNode(tableColumns[count].ToString());
+                                            node.AppendChild(text);
+                                            count++;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        allowedToInsert = true;
+                                        break;
+                                    }
+                                }
+                            }
+
+                            // The file is saved whenever the counts match, even if no node was
+                            // empty and nothing was written.
+                            doc.Save(ServerPath + "\\" + tableName + ".xml");
+                        }
+
+                        else
+                        {
+                            MessageBox.Show("Entered values in Column Parameter List is not matching with the actual number of columns!");
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Table '" + tableName + "' does not exist!");
+                    }
+                }
+                else
+                {
+                    //dir dont exist
+                }
+            }
+
+        }
+
+
+        public void deleteQuery()
+        {
+        }
+
+        //select * from Names
+        public void selectQuery()
+        {
+            string queryToExec = queryTxtBox.Text;
+            string[] queryParts = queryToExec.Split(' ');
+
+            string tableName = "";
+            string col = "";
+            string cond = "";
+
+            bool whereExist = false;
+            bool nextStep = false;
+
+            //for loop to divide query into parts(contains)
+            for (int i = 0; i < queryParts.Length; i++)
+            {
+
+                if (i == 1)
+                {
+                    string first = queryParts[i].ToLower();
+                    if (first == "*")
+                    {
+                        continue;
+                    }
+                    else
+                    { break; }
+
+                }
+
+                if (i == 2)
+                {
+                    string from = queryParts[i].ToLower();
+                    if (from == "from")
+                    {
+                        continue;
+                    }
+                    else
+                    { break; }
+                }
+
+                if (i == 3)
+                {
+                    string tabName = queryParts[i];
+                    // An empty token here means two adjacent spaces.
+                    if (tabName != "")
+                    {
+                        tableName = tabName;
+                        // A query that ends at the table name is the unfiltered form.
+                        if (i == queryParts.Length - 1)
+                        {
+                            nextStep = true;
+                            break;
+                        }
+                    }
+                    else
+                    { break; }
+                }
+
+                if (i == 4)
+                {
+                    string whe = queryParts[i].ToLower();
+                    if (whe == "where")
+                    {
+                        whereExist = true;
+                        continue;
+                    }
+                    else
+                    { break; }
+                }
+
+                if (i == 5)
+                {
+                    // ToLower is only for the emptiness check. col keeps its case and must match
+                    // the element name exactly.
+                    string column = queryParts[i].ToLower();
+                    if (column != "")
+                    {
+                        col = queryParts[i].Trim();
+                    }
+                    else
+                    { break; }
+                }
+
+
+
+                if (i == 6)
+                {
+                    string condition = queryParts[i].ToLower();
+                    if (whereExist)
+                    {
+                        if (condition == "=")
+                            continue;
+                        else
+                        { break; }
+                    }
+                    else
+                    { break; }
+                }
+
+                if (i == 7)
+                {
+                    string values = queryParts[i].ToLower();
+                    if (values != "")
+                    {
+                        // cond is compared with cell text case-sensitively, so "bob" does not
+                        // match "Bob".
+                        cond = queryParts[i].Trim();
+                        if (i == queryParts.Length - 1)
+                        {
+                            nextStep = true;
+                            break;
+                        }
+                    }
+                    else
+                    { break; }
+                }
+
+            }
+            //ends here
+
+            if (nextStep)
+            {
+                string chkTabExist = ServerPath + "\\" + tableName + ".xml";
+                if (whereExist)
+                {
+                    if (File.Exists(chkTabExist))
+                    {
+                        XmlDocument doc = new XmlDocument();
+                        doc.Load(chkTabExist);
+
+                        {
+                            ListViewItem nameList = new ListViewItem("");
+                            ListView columns = new ListView();
+                            ListViewItem data = new ListViewItem("");
+
+                            string DataLocation = "Root" + tableName + "/" + tableName;
+                            bool databaseExist = false;
+                            XmlNodeList table = doc.SelectNodes(DataLocation);
+
+                            // primaryIndex is 1-based, which is why lookups use
+                            // SubItems[primaryIndex - 1]. SubItems[0] is the item's own text.
+                            int primaryIndex = 0;
+                            int index = 0;
+                            foreach (XmlNode node1 in table)
+                            {
+
+                                foreach (XmlNode node in node1)
+                                {
+                                    index++;
+                                    if (node.Name.ToString() == col)
+                                    {
+                                        primaryIndex = index;
+                                        databaseExist = true;
+                                        break;
+                                    }
+                                }
+                            }
+
+                            if (databaseExist)
+                            {
+                                // The column names come from the children of every matched
+                                // element, in document order. The first name marks where each row
+                                // starts.
+                                foreach (XmlNode node1 in table)
+                                {
+
+                                    foreach (XmlNode node in node1)
+                                    {
+                                        nameList = new ListViewItem(node.Name.ToString());
+                                        columns.Items.Add(nameList);
+
+                                    }
+                                }
+
+                                // Clear removes columns as well as items. Headers are added again
+                                // only after the rows are built.
+                                this.listView1.Clear();
+                                this.listView1.View = View.Details;
+                                int cLength = columns.Items.Count;
+
+                                nameList = new ListViewItem("");
+                                
+                                //Adding listview
+                                foreach (XmlNode node1 in table)
+                                {
+                                    foreach (XmlNode node in node1)
+                                    {
+                                        // A node named like the first column starts a new row; the
+                                        // others are appended as subitems. Empty values are
+                                        // skipped in this branch, so a row with an empty cell gets
+                                        // fewer subitems than columns.
+                                        if (node.Name == columns.Items[0].Text)
+                                        {
+                                            if (node.InnerText.ToString() != "")
+                                                nameList = new ListViewItem(node.InnerText.ToString());
+                                        }
+                                        else
+                                        {
+                                            if (node.InnerText.ToString() != "")
+                                                nameList.SubItems.Add(node.InnerText.ToString());
+                                        }
+                                    }
+                                    // Runs once per matched element. The initial empty item is
+                                    // only a placeholder until the first-column node is seen.
+                                    listView1.Items.Add(nameList);
+                                }
+
+                                ListView lList = new ListView();
+                                ListViewItem laList = new ListViewItem();
+
+                                ListView rList = new ListView();
+                                ListViewItem raList = new ListViewItem("");
+
+                                int countForList = 0;
+                                bool searchProceed = true;
+
+                                for (int i = 0; i < listView1.Items.Count;i++ )
+                                {
+                                    // Stores the indices of matching rows as text in ascending
+                                    // order. The rebuild loop below relies on that order.
+                                    if (listView1.Items[i].SubItems[primaryIndex - 1].Text == cond)
+                                    {
+                                        raList = new ListViewItem(i.ToString());
+                                        rList.Items.Add(raList);
+                                    }
+                                }
+                                
+                                if (rList.Items.Count != 0)
+                                    searchProceed = false;
+                                else
+                                    searchProceed = true;
+                                
+                                countForList = 0;
+
+                                // Clones are kept because the grid is cleared next and rebuilt
+                                // with only the matching rows.
+                                foreach(ListViewItem i in listView1.Items)
+                                {
+                                    lList.Items.Add((ListViewItem)i.Clone());
+                                }
+
+                                listView1.Items.Clear();
+
+                                if (searchProceed)
+                                {
+                                    MessageBox.Show("No Records Found!");
+                                    listView1.Items.Clear();
+                                }
+                                else
+                                {
+
+                                    int count = 0;
+                                    foreach (ListViewItem raI in rList.Items)
+                                    {
+                                        count++;
+                                    }
+
+                                    //select * from Names where ID = 2
+                                    for (int i = 0; i < lList.Items.Count; i++)
+                                    {
+                                        // countForList walks rList in step with i. This check
+                                        // stops reading rList once every match has been consumed.
+                                        if (count >= countForList + 1)
+                                        {
+                                            if (i.ToString() == rList.Items[countForList].Text)
+                                            {
+                                                data = new ListViewItem(lList.Items[i].Text);
+
+                                                // Subitem 0 duplicates the item text, so copying
+                                                // starts at 1 and goes up to the number of column
+                                                // names.
+                                                for (int j = 1; j < cLength; j++)
+                                                {
+                                                    data.SubItems.Add(lList.Items[i].SubItems[j].Text);
+                                                }
+                                                listView1.Items.Add(data);
+                                                countForList++;
+                                            }
+                                        }
+                                    }
+
+                                    // Headers are added only when at least one row matched. When
+                                    // nothing matches, the grid is left with neither rows nor
+                                    // headers.
+                                    for (int j = 0; j < columns.Items.Count; j++)
+                                    {
+                                        ColumnHeader my_header = new ColumnHeader(); //Create a new header for each column
+                                        my_header.Text = "";
+                                        my_header.Text = columns.Items[j].Text; //Make the current column name the Header text
+                                        this.listView1.Columns.Add(my_header); //Add this header to the ListView Control.
+                                    }
+
+                                    for (int l = 0; l < this.listView1.Columns.Count; l++)
+                                    {
+                                        //Sets the width of the column equal to the data displayed in the list.
+                                        listView1.Columns[l].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+                                        //Checks sets the width of the column equal to the column heading if the column heading is longer than the data.
+                                        listView1.Columns[l].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+                                    }
+                                }
+                            }
+                            else
+                                MessageBox.Show("'" + col + "' column is not available in the table '" + tableName + "'");
+                        }
+
+                    }
+                    else
+                        MessageBox.Show("'" + tableName + "' table is not available");
+                }
+                else
+                {
+                    if (File.Exists(chkTabExist))
+                    {
+
+                        XmlDocument doc = new XmlDocument();
+                        doc.Load(chkTabExist);
+
+                        {
+                            ListViewItem nameList = new ListViewItem("");
+                            ListView columns = new ListView();
+                            ListViewItem data = new ListViewItem("");
+
+                            string DataLocation = "Root" + tableName + "/" + tableName;
+
+                            XmlNodeList table = doc.SelectNodes(DataLocation);
+
+                            foreach (XmlNode node1 in table)
+                            {
+
+                                foreach (XmlNode node in node1)
+                                {
+                                    nameList = new ListViewItem(node.Name.ToString());
+                                    columns.Items.Add(nameList);
+
+                                }
+                            }
+
+
+                            // Unlike the filtered branch, empty values are kept here, so each row
+                            // has one cell per column node.
+                            this.listView1.Clear();
+                            this.listView1.View = View.Details;
+
+                            foreach (XmlNode node1 in table)
+                            {
+                                foreach (XmlNode node in node1)
+                                {
+                                    if (node.Name == columns.Items[0].Text)
+                                    {
+                                        nameList = new ListViewItem(node.InnerText.ToString());
+                                    }
+                                    else
+                                        nameList.SubItems.Add(node.InnerText.ToString());
+
+                                }
+                                listView1.Items.Add(nameList);
+                            }
+
+                            for (int j = 0; j < columns.Items.Count; j++)
+                            {
+                                ColumnHeader my_header = new ColumnHeader(); //Create a new header for each column
+                                my_header.Text = "";
+                                my_header.Text = columns.Items[j].Text; //Make the current column name the Header text
+                                this.listView1.Columns.Add(my_header); //Add this header to the ListView Control.
+                            }
+
+                            for (int l = 0; l < this.listView1.Columns.Count; l++)
+                            {
+                                //Sets the width of the column equal to the data displayed in the list.
+                                listView1.Columns[l].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+                                //Checks sets the width of the column equal to the column heading if the column heading is longer than the data.
+                                listView1.Columns[l].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+                            }
+                        }
+                    }
+                    else
+                        MessageBox.Show("'" + tableName + "' table is not available");
+
+                }
+            }
+            else
+            {
+                MessageBox.Show("Invalid Query");
+            }
+        }
+
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Adds a new root node every time it is called, and children are attached to Nodes[0].
+        /// Callers must clear the tree first, or the tables end up under the oldest root.
+        /// </summary>
+        public void setPath(string DirPath, string DirName)
+        {
+           
+            ServerPath = DirPath;
+            ServerName = DirName;
+            // Image index 0 is the database icon used for the root, and index 1 is the table icon
+            // used for each file node.
+            ImageList il = new ImageList();
+            il.Images.Add(Properties.Resources.dbb);
+            il.Images.Add(Properties.Resources.table);
+            treeView1.ImageList = il;
+            var serverInfo = new TreeNode(DirName);
+            serverInfo.ImageIndex = 0;
+
+            serverInfo.SelectedImageIndex = 0;
+            treeView1.Nodes.Add(serverInfo);
+            var directoryInfo = new DirectoryInfo(DirPath);
+            var files = directoryInfo.GetFiles("*.xml");
+
+            for (var fileIndex = 0; fileIndex < files.Length; fileIndex++)
+            {
+                var node = new TreeNode();
+
+                // The node text is the file name up to the first ".xml". This is the same name the
+                // queries use to build "<ServerPath>\<name>.xml".
+                node.Text = files[fileIndex].Name.Substring(0, files[fileIndex].Name.IndexOf(".xml"));
+                node.ImageIndex = 1;
+
+                node.SelectedImageIndex = 1;
+                treeView1.Nodes[0].Nodes.Add(node);
+
+            }
+        }
+
+        private void fIleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // true opens the dialog in create mode. false, in linkLabel2_LinkClicked, opens it in
+            // edit mode.
+            XQLCreateTable obj = new XQLCreateTable();
+            bool isCreateButton = true;
+            obj.LoadServerInfo(ServerName, ServerPath,isCreateButton);
+            obj.ShowDialog();
+            // ShowDialog blocks until the dialog closes. The tree is then rebuilt so that a newly
+            // written table file appears.
+            treeView1.Nodes.Clear();
+            setPath(ServerPath, ServerName);
+
+        }
+
+        private void XQLManager_Load(object sender, EventArgs e)
+        {
+
+        }
+
+
+
+        private void treeView1_MouseClick(object sender, MouseEventArgs e)
+        {
+
+        }
+
+        private void execQuery_Click_1(object sender, EventArgs e)
+        {
+
+        }
+
+        private void label2_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void queryTxtBox_TextChanged_1(object sender, EventArgs e)
+        {
+
+        }
+
+        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (treeView1.SelectedNode != null)
+            {
+                // The selected node can also be the root, in which case the server name is passed
+                // as the table name.
+                string sndbName = treeView1.SelectedNode.Text;
+                XQLCreateTable cT = new XQLCreateTable();
+
+                bool isCreateButton = false;
+                cT.LoadServerInfo(ServerName, ServerPath,isCreateButton);
+                var isLoadInfo = cT.EditLoadInfo(sndbName);
+
+                if (isLoadInfo)
+                    cT.ShowDialog();
+
+                // The tree is rebuilt even when EditLoadInfo returns false and no dialog was
+                // shown.
+                treeView1.Nodes.Clear();
+                setPath(ServerPath, ServerName);
+                
+                
+            }
+            else
+                MessageBox.Show("Please select a table!");
+        }
+
+        private void treeView1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                TreeNode newSelected = this.treeView1.GetNodeAt(e.X, e.Y);
+                if (newSelected == null)
+                    return;
+                string txt = newSelected.Text;
+
+                // The root is recognised by its text, so a table whose name equals ServerName is
+                // also ignored.
+                if (txt == ServerName)
+                    return;
+                // The text uses single spaces so that it matches the fixed token positions
+                // selectQuery expects.
+                queryTxtBox.Text = "select * from " + txt;
+            }
+
+
+        }
+
+        private void exitBtn_Click(object sender, EventArgs e)
+        {
+            // Closes every open form and ends the message loop, not just this window.
+            Application.Exit();
+        }
+
+
+    }
+}
