@@ -812,6 +812,12 @@ namespace XQL
             Application.Exit();
         }
 
+        private void disconnectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // File > Connect and Disconnect close the studio; XQLAccessForm then shows again.
+            this.Close();
+        }
+
 
     }
 }

@@ -1,0 +1,111 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace XQL.Tests
+{
+    public class ManagerTests : FormTest
+    {
+        [Fact]
+        public void ConnectOpensTheStudioOnTheServerAndItsTables()
+        {
+            string server = UI.Server();
+            UI.Table(server, "Names", new[] { "ID" }, new[] { "1" });
+
+            XQLManagerStudio studio = UI.Connect(server);
+
+            TreeNode root = UI.Find<TreeView>(studio, "treeView1").Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(new DirectoryInfo(server).Name, root.Text);
+            Assert.Equal(new[] { "Names" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void ConnectRefusesAnEmptyOrMissingServer()
+        {
+            Assert.Equal(new[] { "Please enter server path" }, UI.Run(() => Assert.Null(UI.Connect(""))));
+            string missing = UI.Server() + "x";
+            Assert.Equal(new[] { "'" + missing + "' server is not available" }, UI.Run(() => Assert.Null(UI.Connect(missing))));
+        }
+
+        [Fact]
+        public void CreateTableWritesTheColumnsAndRefusesAnEmptyColumnName()
+        {
+            string server = UI.Server();
+            XQLManagerStudio studio = UI.Connect(server);
+            int rowsAfterEmpty = -1;
+            var messages = UI.Run(() => UI.Handle(studio, "linkLabel1_LinkClicked", null), dialog =>
+            {
+                UI.Find<TextBox>(dialog, "tblNameTxt").Text = "T";
+                foreach (string column in new[] { "col1", "", "col2" })
+                {
+                    UI.Find<TextBox>(dialog, "clmNameTxt").Text = column;
+                    UI.Find<Button>(dialog, "button1").PerformClick();
+                    if (column == "")
+                        rowsAfterEmpty = UI.Find<DataGridView>(dialog, "dataGridView1").Rows.Count;
+                }
+                UI.Find<Button>(dialog, "sveBtn").PerformClick();
+            });
+
+            Assert.Equal(new[] { "Please enter valid column name", "Table Created Successfully!" }, messages);
+            Assert.Equal(2, rowsAfterEmpty);
+            Assert.Equal(new[] { new[] { "col1=", "col2=" } }, UI.Records(server, "T"));
+            Assert.Equal("RootT", System.Xml.Linq.XDocument.Load(Path.Combine(server, "T.xml")).Root.Name);
+            Assert.Equal("T", UI.Find<TreeView>(studio, "treeView1").Nodes[0].Nodes[0].Text);
+        }
+
+        [Fact]
+        public void EditTableListsTheColumnsAndRenamesOneKeepingItsValue()
+        {
+            string server = UI.Server();
+            UI.Table(server, "T", new[] { "ID", "Name" }, new[] { "1", "Ann" });
+            XQLManagerStudio studio = UI.Connect(server);
+            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            string[] listed = null;
+
+            UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null), dialog =>
+            {
+                DataGridView grid = UI.Find<DataGridView>(dialog, "dataGridView1");
+                listed = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
+                grid[0, 1].Value = "Title";
+                UI.Find<Button>(dialog, "updtTable").PerformClick();
+            });
+
+            Assert.Equal(new[] { "ID", "Name" }, listed);
+            Assert.Equal(new[] { new[] { "ID=1", "Title=Ann" } }, UI.Records(server, "T"));
+        }
+
+        [Fact]
+        public void DeleteTableAnsweredYesRemovesTheFile()
+        {
+            string server = UI.Server();
+            UI.Table(server, "T", new[] { "ID" }, new[] { "1" });
+            XQLManagerStudio studio = UI.Connect(server);
+            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+
+            var messages = UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null),
+                dialog => UI.Find<Button>(dialog, "delTable").PerformClick());
+
+            Assert.Equal(new[] { "Do you really want to delete T Table", "T is Deleted!" }, messages);
+            Assert.False(File.Exists(Path.Combine(server, "T.xml")));
+            Assert.Empty(tree.Nodes[0].Nodes);
+        }
+
+        [Fact]
+        public void DoubleClickOnATablePutsItsSelectInTheQueryBox()
+        {
+            string server = UI.Server();
+            UI.Table(server, "Names", new[] { "ID" }, new[] { "1" });
+            XQLManagerStudio studio = UI.Connect(server);
+            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
+            tree.ExpandAll();
+            var bounds = tree.Nodes[0].Nodes[0].Bounds;
+
+            UI.Handle(studio, "treeView1_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bounds.X + 2, bounds.Y + 2, 0));
+
+            Assert.Equal("select * from Names", UI.Find<RichTextBox>(studio, "queryTxtBox").Text);
+        }
+    }
+}
