@@ -201,9 +201,7 @@ namespace XQL
 
                         XmlNodeList tableChildList = doc.SelectNodes(readLocation);
 
-                        // dbCount adds up child nodes across every matched element. Two elements
-                        // with three children each give 6, so a three-value insert would then be
-                        // rejected.
+                        // dbCount is the number of columns: the child nodes of the first record.
                         int dbCount = 0;
                         foreach (XmlNode tablenode in tableChildList)
                         {
@@ -211,6 +209,7 @@ namespace XQL
                             {
                                 dbCount++;
                             }
+                            break;
                         }
 
                         if (dbCount == tableColumns.Length - 2)
@@ -226,7 +225,8 @@ namespace XQL
                                 foreach (XmlNode node in parentnode)
                                 {
                                     // Values go into empty column nodes in document order. The
-                                    // first non-empty node ends filling for that element.
+                                    // first non-empty node ends filling for that element and
+                                    // marks the table full.
                                     if (node.InnerText == "")
                                     {
                                         if (count < tableColumns.Length - 1)
@@ -245,8 +245,20 @@ namespace XQL
                                 }
                             }
 
-                            // The file is saved whenever the counts match, even if no node was
-                            // empty and nothing was written.
+                            // A full table gets the values as a new record, its columns named as
+                            // the first record's, in order.
+                            if (allowedToInsert)
+                            {
+                                int count = 1;
+                                foreach (XmlNode node in tableChildList[0])
+                                {
+                                    XmlElement child = doc.CreateElement(node.Name);
+                                    child.AppendChild(doc.CreateTextNode(tableColumns[count]));
+                                    table.AppendChild(child);
+                                    count++;
+                                }
+                                doc.DocumentElement.AppendChild(table);
+                            }
                             doc.Save(ServerPath + "\\" + tableName + ".xml");
                         }
 

@@ -91,6 +91,13 @@ namespace XQL.Tests
             Find<Button>(access, "connectBtn").PerformClick();
             return Application.OpenForms.OfType<XQLManagerStudio>().LastOrDefault();
         }
+
+        /// <summary>Runs the query as Execute Query does; returns the messages it shows.</summary>
+        public static List<string> Query(XQLManagerStudio studio, string query)
+        {
+            Find<RichTextBox>(studio, "queryTxtBox").Text = query;
+            return Run(() => Find<Button>(studio, "execQuery").PerformClick());
+        }
     }
 
     /// <summary>Closes every form that a test left open.</summary>
