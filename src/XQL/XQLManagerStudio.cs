@@ -424,8 +424,9 @@ namespace XQL
                             bool databaseExist = false;
                             XmlNodeList table = doc.SelectNodes(DataLocation);
 
-                            // primaryIndex is 1-based, which is why lookups use
-                            // SubItems[primaryIndex - 1]. SubItems[0] is the item's own text.
+                            // primaryIndex is the column's 1-based place in the first record,
+                            // which is why lookups use SubItems[primaryIndex - 1]. SubItems[0] is
+                            // the item's own text.
                             int primaryIndex = 0;
                             int index = 0;
                             foreach (XmlNode node1 in table)
@@ -441,13 +442,13 @@ namespace XQL
                                         break;
                                     }
                                 }
+                                break;
                             }
 
                             if (databaseExist)
                             {
-                                // The column names come from the children of every matched
-                                // element, in document order. The first name marks where each row
-                                // starts.
+                                // The column names come from the children of the first record,
+                                // in document order. The first name marks where each row starts.
                                 foreach (XmlNode node1 in table)
                                 {
 
@@ -457,6 +458,7 @@ namespace XQL
                                         columns.Items.Add(nameList);
 
                                     }
+                                    break;
                                 }
 
                                 // Clear removes columns as well as items. Headers are added again
@@ -473,18 +475,15 @@ namespace XQL
                                     foreach (XmlNode node in node1)
                                     {
                                         // A node named like the first column starts a new row; the
-                                        // others are appended as subitems. Empty values are
-                                        // skipped in this branch, so a row with an empty cell gets
-                                        // fewer subitems than columns.
+                                        // others are appended as subitems. Empty values are kept,
+                                        // so each row has one cell per column node.
                                         if (node.Name == columns.Items[0].Text)
                                         {
-                                            if (node.InnerText.ToString() != "")
-                                                nameList = new ListViewItem(node.InnerText.ToString());
+                                            nameList = new ListViewItem(node.InnerText.ToString());
                                         }
                                         else
                                         {
-                                            if (node.InnerText.ToString() != "")
-                                                nameList.SubItems.Add(node.InnerText.ToString());
+                                            nameList.SubItems.Add(node.InnerText.ToString());
                                         }
                                     }
                                     // Runs once per matched element. The initial empty item is
@@ -611,6 +610,7 @@ namespace XQL
 
                             XmlNodeList table = doc.SelectNodes(DataLocation);
 
+                            // The column names are those of the first record.
                             foreach (XmlNode node1 in table)
                             {
 
@@ -620,11 +620,12 @@ namespace XQL
                                     columns.Items.Add(nameList);
 
                                 }
+                                break;
                             }
 
 
-                            // Unlike the filtered branch, empty values are kept here, so each row
-                            // has one cell per column node.
+                            // As in the filtered branch, empty values are kept, so each row has
+                            // one cell per column node.
                             this.listView1.Clear();
                             this.listView1.View = View.Details;
 

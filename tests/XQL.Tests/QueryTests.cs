@@ -10,6 +10,47 @@ namespace XQL.Tests
     {
         readonly string server = UI.Server();
 
+        XQLManagerStudio People()
+        {
+            UI.Table(server, "T", new[] { "ID", "Name", "City" },
+                new[] { "1", "Ann", "Oslo" }, new[] { "2", "", "Rome" }, new[] { "3", "Cid", "Oslo" });
+            return UI.Connect(server);
+        }
+
+        [Fact]
+        public void SelectListsEveryRecordUnderOneHeaderPerColumn()
+        {
+            XQLManagerStudio studio = People();
+
+            Assert.Empty(UI.Query(studio, "select * from T"));
+            Assert.Equal(new[] { "ID,Name,City", "1,Ann,Oslo", "2,,Rome", "3,Cid,Oslo" }, UI.Grid(studio));
+        }
+
+        [Fact]
+        public void SelectWhereListsTheMatchingRecordsWithAllTheirCells()
+        {
+            XQLManagerStudio studio = People();
+
+            UI.Query(studio, "select * from T where City = Oslo");
+            Assert.Equal(new[] { "ID,Name,City", "1,Ann,Oslo", "3,Cid,Oslo" }, UI.Grid(studio));
+            UI.Query(studio, "select * from T where ID = 2");
+            Assert.Equal(new[] { "ID,Name,City", "2,,Rome" }, UI.Grid(studio));
+        }
+
+        [Fact]
+        public void QueriesThatFindNothingOrCannotRunSayWhy()
+        {
+            UI.Table(server, "E", new[] { "ID", "Name" }, new[] { "", "" });
+            XQLManagerStudio studio = UI.Connect(server);
+
+            Assert.Empty(UI.Query(studio, ""));
+            Assert.Equal(new[] { "Invalid Query" }, UI.Query(studio, "update E"));
+            Assert.Equal(new[] { "Invalid Query" }, UI.Query(studio, "select ID from E"));
+            Assert.Equal(new[] { "'X' table is not available" }, UI.Query(studio, "select * from X"));
+            Assert.Equal(new[] { "No Records Found!" }, UI.Query(studio, "select * from E where Name = Bob"));
+            Assert.Equal(new[] { "'Age' column is not available in the table 'E'" }, UI.Query(studio, "select * from E where Age = 3"));
+        }
+
         [Fact]
         public void InsertFillsANewTableThenAppendsRecords()
         {

@@ -98,6 +98,15 @@ namespace XQL.Tests
             Find<RichTextBox>(studio, "queryTxtBox").Text = query;
             return Run(() => Find<Button>(studio, "execQuery").PerformClick());
         }
+
+        /// <summary>The query result: the headers, then each row, its cells joined by commas.</summary>
+        public static string[] Grid(XQLManagerStudio studio)
+        {
+            ListView list = Find<ListView>(studio, "listView1");
+            return new[] { string.Join(",", list.Columns.Cast<ColumnHeader>().Select(c => c.Text)) }
+                .Concat(list.Items.Cast<ListViewItem>().Select(i => string.Join(",", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))))
+                .ToArray();
+        }
     }
 
     /// <summary>Closes every form that a test left open.</summary>
