@@ -281,8 +281,69 @@ namespace XQL
         }
 
 
+        /// <summary>
+        /// Expected form: "delete from Table where Column = Value", split on single spaces and read
+        /// at fixed positions. As in selectQuery, the value is compared with the cell text
+        /// case-sensitively.
+        /// </summary>
         public void deleteQuery()
         {
+            string[] queryParts = queryTxtBox.Text.Split(' ');
+            if (queryParts.Length != 7 || queryParts[1].ToLower() != "from" || queryParts[2] == ""
+                || queryParts[3].ToLower() != "where" || queryParts[4] == "" || queryParts[5] != "=" || queryParts[6] == "")
+            {
+                MessageBox.Show("Invalid Query");
+                return;
+            }
+
+            string tableName = queryParts[2];
+            string col = queryParts[4];
+            string cond = queryParts[6];
+            string chkTabExist = ServerPath + "\\" + tableName + ".xml";
+            if (!File.Exists(chkTabExist))
+            {
+                MessageBox.Show("'" + tableName + "' table is not available");
+                return;
+            }
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(chkTabExist);
+            XmlNodeList table = doc.SelectNodes("Root" + tableName + "/" + tableName);
+
+            // The column must be one of the first record's, as in selectQuery.
+            if (table[0][col] == null)
+            {
+                MessageBox.Show("'" + col + "' column is not available in the table '" + tableName + "'");
+                return;
+            }
+
+            List<XmlNode> matches = new List<XmlNode>();
+            foreach (XmlNode record in table)
+            {
+                if (record[col] != null && record[col].InnerText == cond)
+                    matches.Add(record);
+            }
+
+            if (matches.Count == 0)
+            {
+                MessageBox.Show("No Records Found!");
+                return;
+            }
+
+            // The table keeps its columns: when every record matches, the last one stays with its
+            // values emptied, as in a newly created table, so that the next insert fills it.
+            if (matches.Count == table.Count)
+            {
+                foreach (XmlNode node in matches[matches.Count - 1])
+                    node.InnerText = "";
+                matches.RemoveAt(matches.Count - 1);
+            }
+
+            foreach (XmlNode record in matches)
+                record.ParentNode.RemoveChild(record);
+
+            doc.Save(chkTabExist);
+            MessageBox.Show("Records Deleted Successfully!");
         }
 
         //select * from Names

@@ -76,5 +76,40 @@ namespace XQL.Tests
                 UI.Query(studio, "insert values into T [3]"));
             Assert.Equal(before, File.ReadAllText(Path.Combine(server, "T.xml")));
         }
+
+        [Fact]
+        public void DeleteRemovesTheMatchingRecordsInPlace()
+        {
+            XQLManagerStudio studio = People();
+
+            Assert.Equal(new[] { "Records Deleted Successfully!" }, UI.Query(studio, "delete from T where ID = 2"));
+            Assert.Equal(new[] { new[] { "ID=1", "Name=Ann", "City=Oslo" }, new[] { "ID=3", "Name=Cid", "City=Oslo" } },
+                UI.Records(server, "T"));
+        }
+
+        [Fact]
+        public void DeleteOfEveryRecordKeepsTheColumnsEmptyForTheNextInsert()
+        {
+            UI.Table(server, "T", new[] { "ID", "Name" }, new[] { "1", "Ann" });
+            XQLManagerStudio studio = UI.Connect(server);
+
+            UI.Query(studio, "delete from T where Name = Ann");
+            Assert.Equal(new[] { new[] { "ID=", "Name=" } }, UI.Records(server, "T"));
+            UI.Query(studio, "insert values into T [2,Bob]");
+            Assert.Equal(new[] { new[] { "ID=2", "Name=Bob" } }, UI.Records(server, "T"));
+        }
+
+        [Fact]
+        public void DeleteRefusesAMissingColumnAndChangesNothing()
+        {
+            XQLManagerStudio studio = People();
+            string before = File.ReadAllText(Path.Combine(server, "T.xml"));
+
+            Assert.Equal(new[] { "'Age' column is not available in the table 'T'" }, UI.Query(studio, "delete from T where Age = 2"));
+            Assert.Equal(new[] { "No Records Found!" }, UI.Query(studio, "delete from T where ID = 9"));
+            Assert.Equal(new[] { "Invalid Query" }, UI.Query(studio, "delete T where ID = 2"));
+            Assert.Equal(new[] { "'X' table is not available" }, UI.Query(studio, "delete from X where ID = 2"));
+            Assert.Equal(before, File.ReadAllText(Path.Combine(server, "T.xml")));
+        }
     }
 }
