@@ -208,7 +208,7 @@ namespace XQL
                 {
                     XmlDocument oXmlDoc = new XmlDocument();
                     oXmlDoc.Load(CTServerPath + "\\" + CtTableName + ".xml");
-                    // Selects the table element; each of its children is one column, and the
+                    // Selects the records; each child of the first one is one column, and the
                     // child's element name becomes a grid row.
                     string PrsTxt = "Root" + TableName + "/" + TableName;
 
@@ -223,6 +223,7 @@ namespace XQL
                         {
                             dataGridView1.Rows.Add(Ed_tableNames.Name);
                         }
+                        break;
                     }
                     return true;
                 }
@@ -286,12 +287,13 @@ namespace XQL
                     {
                         changed = false;
                         TableNode = oXmlDoc.SelectNodes(PrsTxt);
-                        j = 0;
                         noColum = 0;
                         // Index of the last real grid row, skipping the placeholder.
                         int LastRun = dataGridView1.Rows.Count - 2;
                         foreach (XmlNode xnode in TableNode)
                         {
+                            // Each record's columns are compared with the grid rows by place.
+                            j = 0;
                             foreach (XmlNode xfields in xnode)
                             {
                                 if (j <= LastRun)
@@ -331,9 +333,11 @@ namespace XQL
                         {
                             noColum++;
                         }
+                        break;
                     }
-                    // Grid rows past the existing columns are appended empty. Example: file a,b
-                    // and grid a,b,c,d give noColum 2, and c and d are added.
+                    // noColum is the column count of the first record. Grid rows past the existing
+                    // columns are appended empty to every record. Example: file a,b and grid
+                    // a,b,c,d give noColum 2, and c and d are added.
                     if ((dataGridView1.Rows.Count - 1) > noColum)
                     {
                         foreach (XmlNode xnode in TableNode)

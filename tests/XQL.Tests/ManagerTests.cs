@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,17 +56,23 @@ namespace XQL.Tests
             Assert.Equal("T", UI.Find<TreeView>(studio, "treeView1").Nodes[0].Nodes[0].Text);
         }
 
+        /// <summary>Edit Table on the studio's first table; returns the messages shown.</summary>
+        static List<string> Edit(XQLManagerStudio studio, Action<Form> onDialog)
+        {
+            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            return UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null), onDialog);
+        }
+
         [Fact]
         public void EditTableListsTheColumnsAndRenamesOneKeepingItsValue()
         {
             string server = UI.Server();
             UI.Table(server, "T", new[] { "ID", "Name" }, new[] { "1", "Ann" });
             XQLManagerStudio studio = UI.Connect(server);
-            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0];
             string[] listed = null;
 
-            UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null), dialog =>
+            Edit(studio, dialog =>
             {
                 DataGridView grid = UI.Find<DataGridView>(dialog, "dataGridView1");
                 listed = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
@@ -77,20 +85,45 @@ namespace XQL.Tests
         }
 
         [Fact]
+        public void UpdateTableChangesTheColumnsOfEveryRecord()
+        {
+            string server = UI.Server();
+            UI.Table(server, "T", new[] { "ID", "Name" }, new[] { "1", "Ann" }, new[] { "2", "Bob" });
+            XQLManagerStudio studio = UI.Connect(server);
+            int listed = 0;
+
+            Edit(studio, dialog =>
+            {
+                DataGridView grid = UI.Find<DataGridView>(dialog, "dataGridView1");
+                listed = grid.Rows.Count - 1;
+                grid[0, 1].Value = "Title";
+                UI.Find<TextBox>(dialog, "clmNameTxt").Text = "City";
+                UI.Find<Button>(dialog, "button1").PerformClick();
+                UI.Find<Button>(dialog, "updtTable").PerformClick();
+            });
+            Assert.Equal(2, listed);
+            Assert.Equal(new[] { new[] { "ID=1", "Title=Ann", "City=" }, new[] { "ID=2", "Title=Bob", "City=" } }, UI.Records(server, "T"));
+
+            Edit(studio, dialog =>
+            {
+                UI.Find<DataGridView>(dialog, "dataGridView1").Rows.RemoveAt(2);
+                UI.Find<Button>(dialog, "updtTable").PerformClick();
+            });
+            Assert.Equal(new[] { new[] { "ID=1", "Title=Ann" }, new[] { "ID=2", "Title=Bob" } }, UI.Records(server, "T"));
+        }
+
+        [Fact]
         public void DeleteTableAnsweredYesRemovesTheFile()
         {
             string server = UI.Server();
             UI.Table(server, "T", new[] { "ID" }, new[] { "1" });
             XQLManagerStudio studio = UI.Connect(server);
-            TreeView tree = UI.Find<TreeView>(studio, "treeView1");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0];
 
-            var messages = UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null),
-                dialog => UI.Find<Button>(dialog, "delTable").PerformClick());
+            var messages = Edit(studio, dialog => UI.Find<Button>(dialog, "delTable").PerformClick());
 
             Assert.Equal(new[] { "Do you really want to delete T Table", "T is Deleted!" }, messages);
             Assert.False(File.Exists(Path.Combine(server, "T.xml")));
-            Assert.Empty(tree.Nodes[0].Nodes);
+            Assert.Empty(UI.Find<TreeView>(studio, "treeView1").Nodes[0].Nodes);
         }
 
         [Fact]
