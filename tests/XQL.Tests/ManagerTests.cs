@@ -31,6 +31,18 @@ namespace XQL.Tests
         }
 
         [Fact]
+        public void DisconnectClosesTheStudioAndShowsTheStartWindowAgain()
+        {
+            XQLManagerStudio studio = UI.Connect(UI.Server());
+            var file = (ToolStripMenuItem)UI.Find<MenuStrip>(studio, "menuStrip1").Items[0];
+
+            file.DropDownItems["disconnectToolStripMenuItem"].PerformClick();
+
+            Assert.False(studio.Visible);
+            Assert.True(Application.OpenForms.OfType<XQLAccessForm>().Single().Visible);
+        }
+
+        [Fact]
         public void CreateTableWritesTheColumnsAndRefusesAnEmptyColumnName()
         {
             string server = UI.Server();
