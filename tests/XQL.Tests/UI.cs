@@ -19,7 +19,7 @@ namespace XQL.Tests
     static class UI
     {
         /// <summary>Runs action; each message box it opens is recorded and answered OK or Yes, and
-        /// the first other modal dialog is handed to onDialog. Returns the messages in order.</summary>
+        /// each other modal dialog is handed to onDialog. Returns the messages in order.</summary>
         public static List<string> Run(Action action, Action<Form> onDialog = null)
         {
             var messages = new List<string>();
