@@ -72,13 +72,13 @@ namespace XQL
             }
 
             string tableName = tblNameTxt.Text;
-            if (tableName.Contains(' '))
+            if (tableName.Contains(' ') || !XmlReader.IsName(tableName))
             {
                 MessageBox.Show("Please enter valid table name");
                 return;
             }
 
-            if (dataGridView1.Rows.Count == 0)
+            if (dataGridView1.Rows.Count <= 1)
             {
                 MessageBox.Show("Table must have minium of one column");
                 return;
@@ -88,8 +88,13 @@ namespace XQL
             string[] names = new string[dataGridView1.Rows.Count - 1];
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
+                if (dataGridView1[0, i].Value == null)
+                {
+                    MessageBox.Show("Please enter valid column name!");
+                    return;
+                }
                 names[i] = dataGridView1[0, i].Value.ToString();
-                if (names[i].Contains(' '))
+                if (names[i].Contains(' ') || !XmlReader.IsName(names[i]))
                 {
                     MessageBox.Show("'" + names[i] + "' is not a valid column name!");
                     return;
@@ -246,6 +251,11 @@ namespace XQL
         {
             Create = false;
             string tableName = tblNameTxt.Text;
+            if (!XmlReader.IsName(tableName))
+            {
+                MessageBox.Show("Please enter valid table name");
+                return;
+            }
             // Same placeholder rule as in sveBtn_Click; a null cell in any real row aborts the
             // update.
             string[] names = new string[dataGridView1.Rows.Count - 1];
@@ -255,7 +265,7 @@ namespace XQL
                 if (dataGridView1[0, i].Value != null)
                 {
                     names[i] = dataGridView1[0, i].Value.ToString();
-                    if (names[i].Contains(' '))
+                    if (names[i].Contains(' ') || !XmlReader.IsName(names[i]))
                     {
                         MessageBox.Show("'" + names[i] + "' is not a valid column name!");
                         return;
@@ -354,6 +364,11 @@ namespace XQL
 
                     if (tableName != CtTableName)
                     {
+                        if (File.Exists(CTServerPath + "\\" + tableName + ".xml"))
+                        {
+                            MessageBox.Show("'" + tableName + "' , already exists!");
+                            return;
+                        }
                         TableNode = oXmlDoc.SelectNodes("Root" + CtTableName);
                         // The root element is rebuilt under the new name with the same inner XML;
                         // the table element is then renamed by text replacement on the serialized

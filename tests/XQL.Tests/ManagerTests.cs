@@ -68,6 +68,35 @@ namespace XQL.Tests
             Assert.Equal("T", UI.Find<TreeView>(studio, "treeView1").Nodes[0].Nodes[0].Text);
         }
 
+        [Fact]
+        public void SaveTableRefusesTableAndColumnNamesThatAreNotXmlNames()
+        {
+            string server = UI.Server();
+            XQLManagerStudio studio = UI.Connect(server);
+
+            var messages = UI.Run(() => UI.Handle(studio, "linkLabel1_LinkClicked", null), dialog =>
+            {
+                DataGridView grid = UI.Find<DataGridView>(dialog, "dataGridView1");
+                Button save = UI.Find<Button>(dialog, "sveBtn");
+                UI.Find<TextBox>(dialog, "tblNameTxt").Text = "9T";
+                UI.Find<TextBox>(dialog, "clmNameTxt").Text = "2nd";
+                UI.Find<Button>(dialog, "button1").PerformClick();
+                save.PerformClick();
+                UI.Find<TextBox>(dialog, "tblNameTxt").Text = "T";
+                save.PerformClick();
+                // The user clears the name cell.
+                grid.CurrentCell = grid[0, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                grid.EndEdit();
+                save.PerformClick();
+                dialog.Close();
+            });
+
+            Assert.Equal(new[] { "Please enter valid table name", "'2nd' is not a valid column name!", "'' is not a valid column name!" }, messages);
+            Assert.Empty(Directory.GetFiles(server));
+        }
+
         /// <summary>Edit Table on the studio's first table; returns the messages shown.</summary>
         static List<string> Edit(XQLManagerStudio studio, Action<Form> onDialog)
         {
@@ -122,6 +151,35 @@ namespace XQL.Tests
                 UI.Find<Button>(dialog, "updtTable").PerformClick();
             });
             Assert.Equal(new[] { new[] { "ID=1", "Title=Ann" }, new[] { "ID=2", "Title=Bob" } }, UI.Records(server, "T"));
+        }
+
+        [Fact]
+        public void UpdateTableRefusesAnInvalidOrTakenTableNameAndInvalidColumnNames()
+        {
+            string server = UI.Server();
+            UI.Table(server, "T", new[] { "ID" }, new[] { "1" });
+            UI.Table(server, "U", new[] { "City" }, new[] { "Oslo" });
+            XQLManagerStudio studio = UI.Connect(server);
+            string edited = UI.Find<TreeView>(studio, "treeView1").Nodes[0].Nodes[0].Text, other = edited == "T" ? "U" : "T";
+            string before = File.ReadAllText(Path.Combine(server, other + ".xml"));
+
+            var messages = Edit(studio, dialog =>
+            {
+                TextBox name = UI.Find<TextBox>(dialog, "tblNameTxt");
+                Button update = UI.Find<Button>(dialog, "updtTable");
+                name.Text = other;
+                update.PerformClick();
+                name.Text = "";
+                update.PerformClick();
+                name.Text = edited;
+                UI.Find<DataGridView>(dialog, "dataGridView1")[0, 0].Value = "2nd";
+                update.PerformClick();
+                dialog.Close();
+            });
+
+            Assert.Equal(new[] { "'" + other + "' , already exists!", "Please enter valid table name", "'2nd' is not a valid column name!" }, messages);
+            Assert.Equal(before, File.ReadAllText(Path.Combine(server, other + ".xml")));
+            Assert.True(File.Exists(Path.Combine(server, edited + ".xml")));
         }
 
         [Fact]
