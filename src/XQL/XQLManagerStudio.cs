@@ -764,9 +764,10 @@ namespace XQL
             {
                 var node = new TreeNode();
 
-                // The node text is the file name up to the first ".xml". This is the same name the
-                // queries use to build "<ServerPath>\<name>.xml".
-                node.Text = files[fileIndex].Name.Substring(0, files[fileIndex].Name.IndexOf(".xml"));
+                // The node text is the file name up to the first ".xml", in any case, as GetFiles
+                // matches it on Windows. This is the same name the queries use to build
+                // "<ServerPath>\<name>.xml".
+                node.Text = files[fileIndex].Name.Substring(0, files[fileIndex].Name.IndexOf(".xml", StringComparison.OrdinalIgnoreCase));
                 node.ImageIndex = 1;
 
                 node.SelectedImageIndex = 1;
