@@ -776,7 +776,7 @@ namespace XQL
             }
         }
 
-        private void fIleToolStripMenuItem_Click(object sender, EventArgs e)
+        private void fileToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }
