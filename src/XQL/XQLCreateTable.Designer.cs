@@ -31,7 +31,7 @@ namespace XQL
             this.label1 = new System.Windows.Forms.Label();
             this.tblNameTxt = new System.Windows.Forms.TextBox();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
-            this.button1 = new System.Windows.Forms.Button();
+            this.addColumn = new System.Windows.Forms.Button();
             this.delColumn = new System.Windows.Forms.Button();
             this.clmNameTxt = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -66,15 +66,15 @@ namespace XQL
             this.dataGridView1.Size = new System.Drawing.Size(368, 278);
             this.dataGridView1.TabIndex = 2;
             // 
-            // button1
+            // addColumn
             // 
-            this.button1.Location = new System.Drawing.Point(218, 75);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "Add Column";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.addColumn.Location = new System.Drawing.Point(218, 75);
+            this.addColumn.Name = "addColumn";
+            this.addColumn.Size = new System.Drawing.Size(75, 23);
+            this.addColumn.TabIndex = 3;
+            this.addColumn.Text = "Add Column";
+            this.addColumn.UseVisualStyleBackColor = true;
+            this.addColumn.Click += new System.EventHandler(this.addColumn_Click);
             // 
             // delColumn
             // 
@@ -84,7 +84,7 @@ namespace XQL
             this.delColumn.TabIndex = 4;
             this.delColumn.Text = "Delete Column";
             this.delColumn.UseVisualStyleBackColor = true;
-            this.delColumn.Click += new System.EventHandler(this.button2_Click);
+            this.delColumn.Click += new System.EventHandler(this.delColumn_Click);
             // 
             // clmNameTxt
             // 
@@ -143,7 +143,7 @@ namespace XQL
             this.Controls.Add(this.label2);
             this.Controls.Add(this.clmNameTxt);
             this.Controls.Add(this.delColumn);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.addColumn);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.tblNameTxt);
             this.Controls.Add(this.label1);
@@ -161,7 +161,7 @@ namespace XQL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tblNameTxt;
         private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button addColumn;
         private System.Windows.Forms.Button delColumn;
         private System.Windows.Forms.TextBox clmNameTxt;
         private System.Windows.Forms.Label label2;

@@ -20,7 +20,7 @@ namespace XQL
             InitializeComponent();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void addColumn_Click(object sender, EventArgs e)
         {
             if (clmNameTxt.Text == "")
             {
@@ -52,7 +52,7 @@ namespace XQL
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void delColumn_Click(object sender, EventArgs e)
         {
             //datagrid delete rows
             if (dataGridView1.SelectedCells.Count > 0)

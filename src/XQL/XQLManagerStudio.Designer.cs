@@ -34,13 +34,13 @@ namespace XQL
             this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.disconnectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.createTable = new System.Windows.Forms.LinkLabel();
             this.execQuery = new System.Windows.Forms.Button();
             this.queryTxtBox = new System.Windows.Forms.RichTextBox();
             this.listView1 = new System.Windows.Forms.ListView();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.editTable = new System.Windows.Forms.LinkLabel();
             this.exitBtn = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -97,16 +97,16 @@ namespace XQL
             this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitBtn_Click);
             // 
-            // linkLabel1
+            // createTable
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(12, 538);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(68, 13);
-            this.linkLabel1.TabIndex = 10;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "Create Table";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.createTable.AutoSize = true;
+            this.createTable.Location = new System.Drawing.Point(12, 538);
+            this.createTable.Name = "createTable";
+            this.createTable.Size = new System.Drawing.Size(68, 13);
+            this.createTable.TabIndex = 10;
+            this.createTable.TabStop = true;
+            this.createTable.Text = "Create Table";
+            this.createTable.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.createTable_LinkClicked);
             // 
             // execQuery
             // 
@@ -153,16 +153,16 @@ namespace XQL
             this.label1.TabIndex = 12;
             this.label1.Text = "XQL Query:";
             // 
-            // linkLabel2
+            // editTable
             // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new System.Drawing.Point(86, 538);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new System.Drawing.Size(55, 13);
-            this.linkLabel2.TabIndex = 16;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "Edit Table";
-            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.editTable.AutoSize = true;
+            this.editTable.Location = new System.Drawing.Point(86, 538);
+            this.editTable.Name = "editTable";
+            this.editTable.Size = new System.Drawing.Size(55, 13);
+            this.editTable.TabIndex = 16;
+            this.editTable.TabStop = true;
+            this.editTable.Text = "Edit Table";
+            this.editTable.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.editTable_LinkClicked);
             // 
             // exitBtn
             // 
@@ -180,13 +180,13 @@ namespace XQL
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(940, 563);
             this.Controls.Add(this.exitBtn);
-            this.Controls.Add(this.linkLabel2);
+            this.Controls.Add(this.editTable);
             this.Controls.Add(this.listView1);
             this.Controls.Add(this.execQuery);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.queryTxtBox);
-            this.Controls.Add(this.linkLabel1);
+            this.Controls.Add(this.createTable);
             this.Controls.Add(this.treeView1);
             this.Controls.Add(this.menuStrip1);
             this.Name = "XQLManager";
@@ -207,13 +207,13 @@ namespace XQL
         private System.Windows.Forms.ToolStripMenuItem connectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem disconnectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel createTable;
         private System.Windows.Forms.Button execQuery;
         private System.Windows.Forms.RichTextBox queryTxtBox;
         private System.Windows.Forms.ListView listView1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.LinkLabel editTable;
         private System.Windows.Forms.Button exitBtn;
     }
 }

@@ -781,9 +781,9 @@ namespace XQL
 
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void createTable_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // true opens the dialog in create mode. false, in linkLabel2_LinkClicked, opens it in
+            // true opens the dialog in create mode. false, in editTable_LinkClicked, opens it in
             // edit mode.
             XQLCreateTable obj = new XQLCreateTable();
             bool isCreateButton = true;
@@ -833,7 +833,7 @@ namespace XQL
 
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void editTable_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (treeView1.SelectedNode != null)
             {

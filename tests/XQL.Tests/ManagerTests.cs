@@ -48,13 +48,13 @@ namespace XQL.Tests
             string server = UI.Server();
             XQLManagerStudio studio = UI.Connect(server);
             int rowsAfterEmpty = -1;
-            var messages = UI.Run(() => UI.Handle(studio, "linkLabel1_LinkClicked", null), dialog =>
+            var messages = UI.Run(() => UI.Handle(studio, "createTable_LinkClicked", null), dialog =>
             {
                 UI.Find<TextBox>(dialog, "tblNameTxt").Text = "T";
                 foreach (string column in new[] { "col1", "", "col2" })
                 {
                     UI.Find<TextBox>(dialog, "clmNameTxt").Text = column;
-                    UI.Find<Button>(dialog, "button1").PerformClick();
+                    UI.Find<Button>(dialog, "addColumn").PerformClick();
                     if (column == "")
                         rowsAfterEmpty = UI.Find<DataGridView>(dialog, "dataGridView1").Rows.Count;
                 }
@@ -74,13 +74,13 @@ namespace XQL.Tests
             string server = UI.Server();
             XQLManagerStudio studio = UI.Connect(server);
 
-            var messages = UI.Run(() => UI.Handle(studio, "linkLabel1_LinkClicked", null), dialog =>
+            var messages = UI.Run(() => UI.Handle(studio, "createTable_LinkClicked", null), dialog =>
             {
                 DataGridView grid = UI.Find<DataGridView>(dialog, "dataGridView1");
                 Button save = UI.Find<Button>(dialog, "sveBtn");
                 UI.Find<TextBox>(dialog, "tblNameTxt").Text = "9T";
                 UI.Find<TextBox>(dialog, "clmNameTxt").Text = "2nd";
-                UI.Find<Button>(dialog, "button1").PerformClick();
+                UI.Find<Button>(dialog, "addColumn").PerformClick();
                 save.PerformClick();
                 UI.Find<TextBox>(dialog, "tblNameTxt").Text = "T";
                 save.PerformClick();
@@ -102,7 +102,7 @@ namespace XQL.Tests
         {
             TreeView tree = UI.Find<TreeView>(studio, "treeView1");
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
-            return UI.Run(() => UI.Handle(studio, "linkLabel2_LinkClicked", null), onDialog);
+            return UI.Run(() => UI.Handle(studio, "editTable_LinkClicked", null), onDialog);
         }
 
         [Fact]
@@ -139,7 +139,7 @@ namespace XQL.Tests
                 listed = grid.Rows.Count - 1;
                 grid[0, 1].Value = "Title";
                 UI.Find<TextBox>(dialog, "clmNameTxt").Text = "City";
-                UI.Find<Button>(dialog, "button1").PerformClick();
+                UI.Find<Button>(dialog, "addColumn").PerformClick();
                 UI.Find<Button>(dialog, "updtTable").PerformClick();
             });
             Assert.Equal(2, listed);
