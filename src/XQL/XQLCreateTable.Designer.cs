@@ -170,7 +170,7 @@ namespace XQL
         private System.Windows.Forms.Button delTable;
         public string CTServerName;
         public string CTServerPath;
-        public string CtTableName;
+        public string CTTableName;
 
     }
 }

@@ -108,9 +108,9 @@ namespace XQL
                 {
                     // In edit mode the old file is removed first, so saving under the same name
                     // does not trip the "already exists" check below.
-                    if (File.Exists(CTServerPath + "\\" + CtTableName + ".xml"))
+                    if (File.Exists(CTServerPath + "\\" + CTTableName + ".xml"))
                     {
-                        File.Delete(CTServerPath + "\\" + CtTableName + ".xml");
+                        File.Delete(CTServerPath + "\\" + CTTableName + ".xml");
                     }
                 }
 
@@ -167,12 +167,12 @@ namespace XQL
         }
 
         /// <summary>
-        /// EditType true shows the create controls; false shows Update and Delete Table and hides
+        /// IsCreate true shows the create controls; false shows Update and Delete Table and hides
         /// Delete Column.
         /// </summary>
-        public void LoadServerInfo(string ServerName, string ServerPath, bool EditType)
+        public void LoadServerInfo(string ServerName, string ServerPath, bool IsCreate)
         {
-            if (EditType)
+            if (IsCreate)
             {
                 Create = true;
                 sveBtn.Visible = true;
@@ -196,7 +196,7 @@ namespace XQL
         {
             tblNameTxt.Text = TableName;
             this.Text = "Edit Table '" + TableName + "'";
-            CtTableName = TableName;
+            CTTableName = TableName;
             // Returns false without loading when the name equals CTServerName.
             if (TableName == CTServerName)
             {
@@ -209,10 +209,10 @@ namespace XQL
             //Load xml
             if (Directory.Exists(CTServerPath))
             {
-                if (File.Exists(CTServerPath + "\\" + CtTableName + ".xml"))
+                if (File.Exists(CTServerPath + "\\" + CTTableName + ".xml"))
                 {
                     XmlDocument oXmlDoc = new XmlDocument();
-                    oXmlDoc.Load(CTServerPath + "\\" + CtTableName + ".xml");
+                    oXmlDoc.Load(CTServerPath + "\\" + CTTableName + ".xml");
                     // Selects the records; each child of the first one is one column, and the
                     // child's element name becomes a grid row.
                     string PrsTxt = "Root" + TableName + "/" + TableName;
@@ -224,9 +224,9 @@ namespace XQL
 
                     foreach (XmlNode oXmlRootNode in Ed_RootNodes)
                     {
-                        foreach (XmlNode Ed_tableNames in oXmlRootNode)
+                        foreach (XmlNode Ed_column in oXmlRootNode)
                         {
-                            dataGridView1.Rows.Add(Ed_tableNames.Name);
+                            dataGridView1.Rows.Add(Ed_column.Name);
                         }
                         break;
                     }
@@ -280,15 +280,15 @@ namespace XQL
 
             if (Directory.Exists(CTServerPath))
             {
-                if (File.Exists(CTServerPath + "\\" + CtTableName + ".xml"))
+                if (File.Exists(CTServerPath + "\\" + CTTableName + ".xml"))
                 {
                     XmlDocument oXmlDoc = new XmlDocument();
-                    oXmlDoc.Load(CTServerPath + "\\" + CtTableName + ".xml");
-                    string PrsTxt = "Root" + CtTableName + "/" + CtTableName;
+                    oXmlDoc.Load(CTServerPath + "\\" + CTTableName + ".xml");
+                    string PrsTxt = "Root" + CTTableName + "/" + CTTableName;
 
                     XmlNodeList TableNode;
                     int j;
-                    int noColum;
+                    int noColumn;
                     bool changed;
                     // Each pass fixes at most one column and restarts, because the child list is
                     // changed while it is being enumerated. Example: file a,b,c and grid a,x: pass
@@ -297,7 +297,7 @@ namespace XQL
                     {
                         changed = false;
                         TableNode = oXmlDoc.SelectNodes(PrsTxt);
-                        noColum = 0;
+                        noColumn = 0;
                         // Index of the last real grid row, skipping the placeholder.
                         int LastRun = dataGridView1.Rows.Count - 2;
                         foreach (XmlNode xnode in TableNode)
@@ -341,18 +341,18 @@ namespace XQL
                     {
                         foreach (XmlNode xfields in xnode)
                         {
-                            noColum++;
+                            noColumn++;
                         }
                         break;
                     }
-                    // noColum is the column count of the first record. Grid rows past the existing
+                    // noColumn is the column count of the first record. Grid rows past the existing
                     // columns are appended empty to every record. Example: file a,b and grid
-                    // a,b,c,d give noColum 2, and c and d are added.
-                    if ((dataGridView1.Rows.Count - 1) > noColum)
+                    // a,b,c,d give noColumn 2, and c and d are added.
+                    if ((dataGridView1.Rows.Count - 1) > noColumn)
                     {
                         foreach (XmlNode xnode in TableNode)
                         {
-                            for (int i = noColum; i < dataGridView1.Rows.Count - 1; i++)
+                            for (int i = noColumn; i < dataGridView1.Rows.Count - 1; i++)
                             {
                                 XmlElement child = oXmlDoc.CreateElement(dataGridView1.Rows[i].Cells[0].Value.ToString());
                                 XmlText text = oXmlDoc.CreateTextNode("");
@@ -362,36 +362,36 @@ namespace XQL
                         }
                     }
 
-                    if (tableName != CtTableName)
+                    if (tableName != CTTableName)
                     {
                         if (File.Exists(CTServerPath + "\\" + tableName + ".xml"))
                         {
                             MessageBox.Show("'" + tableName + "' , already exists!");
                             return;
                         }
-                        TableNode = oXmlDoc.SelectNodes("Root" + CtTableName);
+                        TableNode = oXmlDoc.SelectNodes("Root" + CTTableName);
                         // The root element is rebuilt under the new name with the same inner XML;
                         // the table element is then renamed by text replacement on the serialized
                         // document.
-                        XmlNode elm = oXmlDoc.SelectSingleNode("Root" + CtTableName);
+                        XmlNode elm = oXmlDoc.SelectSingleNode("Root" + CTTableName);
                         XmlElement rootElem = (XmlElement)oXmlDoc.CreateElement("Root" + tableName);
                         rootElem.InnerXml = elm.InnerXml;
                         oXmlDoc.ReplaceChild(rootElem, elm);
                         string strXmlFile = oXmlDoc.InnerXml; 
-                        strXmlFile = strXmlFile.Replace("<" + CtTableName + ">", "<" + tableName + " >");
-                        strXmlFile = strXmlFile.Replace("</" + CtTableName + ">", "</" + tableName + ">");
+                        strXmlFile = strXmlFile.Replace("<" + CTTableName + ">", "<" + tableName + " >");
+                        strXmlFile = strXmlFile.Replace("</" + CTTableName + ">", "</" + tableName + ">");
                         oXmlDoc.InnerXml = strXmlFile;
 
                         // The new file is written before the old one is deleted, so a failed save
                         // leaves the old table on disk.
                         oXmlDoc.Save(CTServerPath + "\\" + tableName + ".xml");
-                        File.Delete(CTServerPath + "\\" + CtTableName + ".xml");
+                        File.Delete(CTServerPath + "\\" + CTTableName + ".xml");
                         MessageBox.Show("Table Updated Successfully!");
                         this.Close();
                     }
                     else
                     {
-                        oXmlDoc.Save(CTServerPath + "\\" + CtTableName + ".xml");
+                        oXmlDoc.Save(CTServerPath + "\\" + CTTableName + ".xml");
                         MessageBox.Show("Table Updated Successfully!");
                         this.Close();
                     }
@@ -412,14 +412,14 @@ namespace XQL
         {
             if (Directory.Exists(CTServerPath))
             {
-                if (File.Exists(CTServerPath + "\\" + CtTableName + ".xml"))
+                if (File.Exists(CTServerPath + "\\" + CTTableName + ".xml"))
                 {
                     // Either answer closes the dialog; only Yes deletes the file.
-                    DialogResult Result = MessageBox.Show("Do you really want to delete " + CtTableName + " Table", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    DialogResult Result = MessageBox.Show("Do you really want to delete " + CTTableName + " Table", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (Result == DialogResult.Yes)
                     {
-                        File.Delete(CTServerPath + "\\" + CtTableName + ".xml");
-                        MessageBox.Show(CtTableName + " is Deleted!");
+                        File.Delete(CTServerPath + "\\" + CTTableName + ".xml");
+                        MessageBox.Show(CTTableName + " is Deleted!");
                         this.Close();
                     }
                     else if (Result == DialogResult.No)

@@ -126,16 +126,16 @@ namespace XQL
                     if (valueslist.Contains('[') && valueslist.Contains(']'))
                     {
 
-                        char[] nonChars = valueslist.ToCharArray();
+                        char[] valueChars = valueslist.ToCharArray();
                         // vCount is the index of the character just before the last one. For
                         // "[1,2]" (length 5) it is 3, which points at '2'. This lets the check
                         // catch a trailing comma before ']'.
-                        int vCount = nonChars.Length - 2;
+                        int vCount = valueChars.Length - 2;
 
-                        if (nonChars[0].ToString() == "[")
+                        if (valueChars[0].ToString() == "[")
                         {
 
-                            if ((nonChars[1].ToString() == ",") || (nonChars[vCount].ToString() == ","))
+                            if ((valueChars[1].ToString() == ",") || (valueChars[vCount].ToString() == ","))
                             { break; }
                             else
                             {
@@ -482,7 +482,7 @@ namespace XQL
                             ListViewItem data = new ListViewItem("");
 
                             string DataLocation = "Root" + tableName + "/" + tableName;
-                            bool databaseExist = false;
+                            bool columnExist = false;
                             XmlNodeList table = doc.SelectNodes(DataLocation);
 
                             // primaryIndex is the column's 1-based place in the first record,
@@ -499,14 +499,14 @@ namespace XQL
                                     if (node.Name.ToString() == col)
                                     {
                                         primaryIndex = index;
-                                        databaseExist = true;
+                                        columnExist = true;
                                         break;
                                     }
                                 }
                                 break;
                             }
 
-                            if (databaseExist)
+                            if (columnExist)
                             {
                                 // The column names come from the children of the first record,
                                 // in document order. The first name marks where each row starts.
@@ -839,12 +839,12 @@ namespace XQL
             {
                 // The selected node can also be the root, in which case the server name is passed
                 // as the table name.
-                string sndbName = treeView1.SelectedNode.Text;
+                string selectedName = treeView1.SelectedNode.Text;
                 XQLCreateTable cT = new XQLCreateTable();
 
                 bool isCreateButton = false;
                 cT.LoadServerInfo(ServerName, ServerPath,isCreateButton);
-                var isLoadInfo = cT.EditLoadInfo(sndbName);
+                var isLoadInfo = cT.EditLoadInfo(selectedName);
 
                 if (isLoadInfo)
                     cT.ShowDialog();
