@@ -132,7 +132,7 @@ namespace XQL
                 XmlElement Node = xd.CreateElement(tblNameTxt.Text);
                 for (int i = 0; i < names.Length; i++)
                 {
-                    XmlElement child = xd.CreateElement(names[i].ToString()); ;
+                    XmlElement child = xd.CreateElement(names[i]);
                     XmlText text = xd.CreateTextNode("");
                     child.AppendChild(text);
                     Node.AppendChild(child);
@@ -308,7 +308,7 @@ namespace XQL
                             {
                                 if (j <= LastRun)
                                 {
-                                    if (dataGridView1.Rows[j].Cells[0].Value.ToString() != xfields.Name.ToString())
+                                    if (dataGridView1.Rows[j].Cells[0].Value.ToString() != xfields.Name)
                                     {
                                         XmlElement nod = (XmlElement)xfields;
                                         XmlElement child = oXmlDoc.CreateElement(dataGridView1.Rows[j].Cells[0].Value.ToString());
@@ -369,12 +369,11 @@ namespace XQL
                             MessageBox.Show("'" + tableName + "' , already exists!");
                             return;
                         }
-                        TableNode = oXmlDoc.SelectNodes("Root" + CTTableName);
                         // The root element is rebuilt under the new name with the same inner XML;
                         // the table element is then renamed by text replacement on the serialized
                         // document.
                         XmlNode elm = oXmlDoc.SelectSingleNode("Root" + CTTableName);
-                        XmlElement rootElem = (XmlElement)oXmlDoc.CreateElement("Root" + tableName);
+                        XmlElement rootElem = oXmlDoc.CreateElement("Root" + tableName);
                         rootElem.InnerXml = elm.InnerXml;
                         oXmlDoc.ReplaceChild(rootElem, elm);
                         string strXmlFile = oXmlDoc.InnerXml; 

@@ -132,10 +132,10 @@ namespace XQL
                         // catch a trailing comma before ']'.
                         int vCount = valueChars.Length - 2;
 
-                        if (valueChars[0].ToString() == "[")
+                        if (valueChars[0] == '[')
                         {
 
-                            if ((valueChars[1].ToString() == ",") || (valueChars[vCount].ToString() == ","))
+                            if ((valueChars[1] == ',') || (valueChars[vCount] == ','))
                             { break; }
                             else
                             {
@@ -232,7 +232,7 @@ namespace XQL
                                         if (count < tableColumns.Length - 1)
                                         {
 
-                                            XmlText text = doc.CreateTextNode(tableColumns[count].ToString());
+                                            XmlText text = doc.CreateTextNode(tableColumns[count]);
                                             node.AppendChild(text);
                                             count++;
                                         }
@@ -496,7 +496,7 @@ namespace XQL
                                 foreach (XmlNode node in node1)
                                 {
                                     index++;
-                                    if (node.Name.ToString() == col)
+                                    if (node.Name == col)
                                     {
                                         primaryIndex = index;
                                         columnExist = true;
@@ -515,7 +515,7 @@ namespace XQL
 
                                     foreach (XmlNode node in node1)
                                     {
-                                        nameList = new ListViewItem(node.Name.ToString());
+                                        nameList = new ListViewItem(node.Name);
                                         columns.Items.Add(nameList);
 
                                     }
@@ -540,11 +540,11 @@ namespace XQL
                                         // so each row has one cell per column node.
                                         if (node.Name == columns.Items[0].Text)
                                         {
-                                            nameList = new ListViewItem(node.InnerText.ToString());
+                                            nameList = new ListViewItem(node.InnerText);
                                         }
                                         else
                                         {
-                                            nameList.SubItems.Add(node.InnerText.ToString());
+                                            nameList.SubItems.Add(node.InnerText);
                                         }
                                     }
                                     // Runs once per matched element. The initial empty item is
@@ -553,7 +553,6 @@ namespace XQL
                                 }
 
                                 ListView lList = new ListView();
-                                ListViewItem laList = new ListViewItem();
 
                                 ListView rList = new ListView();
                                 ListViewItem raList = new ListViewItem("");
@@ -665,7 +664,6 @@ namespace XQL
                         {
                             ListViewItem nameList = new ListViewItem("");
                             ListView columns = new ListView();
-                            ListViewItem data = new ListViewItem("");
 
                             string DataLocation = "Root" + tableName + "/" + tableName;
 
@@ -677,7 +675,7 @@ namespace XQL
 
                                 foreach (XmlNode node in node1)
                                 {
-                                    nameList = new ListViewItem(node.Name.ToString());
+                                    nameList = new ListViewItem(node.Name);
                                     columns.Items.Add(nameList);
 
                                 }
@@ -696,10 +694,10 @@ namespace XQL
                                 {
                                     if (node.Name == columns.Items[0].Text)
                                     {
-                                        nameList = new ListViewItem(node.InnerText.ToString());
+                                        nameList = new ListViewItem(node.InnerText);
                                     }
                                     else
-                                        nameList.SubItems.Add(node.InnerText.ToString());
+                                        nameList.SubItems.Add(node.InnerText);
 
                                 }
                                 listView1.Items.Add(nameList);
